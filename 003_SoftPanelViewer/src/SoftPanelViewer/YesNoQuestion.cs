@@ -1,0 +1,88 @@
+namespace GuiComponents
+{
+	using System.ComponentModel;
+	using System.Windows.Forms;
+
+	public class YesNoQuestion : System.ComponentModel.Component
+	{
+        private string question = "";
+        private string title = "";
+
+		private System.ComponentModel.IContainer components;
+
+        [Localizable(true)]
+        [Browsable(true)]
+        public string Question
+        {
+            get
+            {
+                return question;
+            }
+            set
+            {
+                question = value;
+            }
+        }
+        [Localizable(true)]
+        [Browsable(true)]
+        public string Title
+        {
+            get
+            {
+                return title;
+            }
+            set
+            {
+                title = value;
+            }
+        }
+
+		public YesNoQuestion()
+		{
+			InitializeComponent();
+		}
+		public YesNoQuestion(IContainer container)
+		{
+			container.Add(this);
+			InitializeComponent();
+		}
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing )
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose( disposing );
+        }
+
+		#region Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+        }
+		#endregion
+
+        public bool ShowDialog()
+        {
+            DialogResult result;
+
+            result = MessageBox.Show(
+                Question, Title,
+                MessageBoxButtons.YesNo,
+                MessageBoxIcon.Question);
+
+            return result == DialogResult.Yes;
+        }
+	}
+}
