@@ -170,6 +170,8 @@ namespace SoftPanelViewer
             }
             catch
             {
+                // a failed decryption leaves the cached decryptor mid-chain: start the next one afresh
+                decryptor = null;
                 return false;
             }
         }
