@@ -61,6 +61,7 @@ namespace SoftPanelViewer.Tests {
                     Ui.Answering(f => DialogResult.No, () => Ui.Click(form, "menuitemEnglish_Click"));
                     Ui.Set(form, "skipCloseConfirmation", true);
                 }
+                Ui.Settings.Save();
             }
             Assert.Equal("en-US", Ui.Settings["Language"]);
         }
