@@ -44,6 +44,7 @@ namespace SoftPanelViewer.Tests {
                 Assert.False(Start());
             } finally {
                 if (saved != null) File.WriteAllBytes(dataFile.FullName, saved); else dataFile.Delete();
+                dataFile.Refresh();
             }
         }
     }
