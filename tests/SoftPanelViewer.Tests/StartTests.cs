@@ -52,7 +52,7 @@ namespace SoftPanelViewer.Tests {
                         }
                     };
                     close.Start();
-                    Ui.Answering(f => f is FormMain ? DialogResult.None : DialogResult.Yes, () => Ui.Call(typeof(FormMain).Assembly.GetType("SoftPanelViewer.Program"), "Main"));
+                    Ui.Answering(f => DialogResult.Yes, () => Ui.Call(typeof(FormMain).Assembly.GetType("SoftPanelViewer.Program"), "Main"));
                 }
                 Assert.Equal("&Fichier", menu);
             } finally {
