@@ -235,9 +235,10 @@ namespace SoftPanelViewer {
         }
 
         private void AskAddScreen() {
-            FormSingleConfiguration form = new FormSingleConfiguration();
-            if (form.ShowDialog(this) == DialogResult.OK) {
-                AddScreen(form.Configuration);
+            using (FormSingleConfiguration form = new FormSingleConfiguration()) {
+                if (form.ShowDialog(this) == DialogResult.OK) {
+                    AddScreen(form.Configuration);
+                }
             }
         }
 
@@ -374,7 +375,11 @@ namespace SoftPanelViewer {
             }
 
             if (!loadedConfiguration) {
-                OpenConfigurationFromSettings();
+                try {
+                    OpenConfigurationFromSettings();
+                } catch (FileFormatException) {
+                    // an unreadable last configuration: start with no screens
+                }
             }
 
             statusDemo.Visible = !KeyLock.IsPresent();
@@ -440,11 +445,14 @@ namespace SoftPanelViewer {
                             break;
                         }
 
-                        e.Graphics.DrawString(box.Configuration.Name,
-                            new Font(FontFamily.GenericSansSerif, 14),
-                            Brushes.Black,
-                            new RectangleF(y, x, image.Width, 25),
-                            new StringFormat(StringFormatFlags.NoWrap));
+                        using (Font font = new Font(FontFamily.GenericSansSerif, 14))
+                        using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap)) {
+                            e.Graphics.DrawString(box.Configuration.Name,
+                                font,
+                                Brushes.Black,
+                                new RectangleF(y, x, image.Width, 25),
+                                format);
+                        }
 
                         e.Graphics.DrawImageUnscaled(image, y, x + 25);
                     }

@@ -10,7 +10,7 @@ namespace SoftPanelViewer
     public class VijeoControlBox : UserControl
     {
         // VARIABLES
-        private const uint WM_PAINT = 0x000F;
+        private const uint WM_PRINT = 0x0317;
         private bool configurationMode = false;
 
         // COMPONENTS
@@ -77,12 +77,14 @@ namespace SoftPanelViewer
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            FormSingleConfiguration form = new FormSingleConfiguration();
-            form.Configuration = Configuration;
-
-            if (form.ShowDialog(ParentForm) == DialogResult.OK)
+            using (FormSingleConfiguration form = new FormSingleConfiguration())
             {
-                Configuration = form.Configuration;
+                form.Configuration = Configuration;
+
+                if (form.ShowDialog(ParentForm) == DialogResult.OK)
+                {
+                    Configuration = form.Configuration;
+                }
             }
         }
 
@@ -100,7 +102,7 @@ namespace SoftPanelViewer
                 try
                 {
                     SendMessage(axControl.Handle,
-                        WM_PAINT,
+                        WM_PRINT,
                         hDC,
                         DrawingOptions.PRF_CHILDREN | DrawingOptions.PRF_CLIENT | DrawingOptions.PRF_NONCLIENT);
                 }
