@@ -1,5 +1,5 @@
 // Stand-in for the interop interfaces of the Vijeo runtime ActiveX type library that
-// 002's Interop.SelteVia.cs uses but does not hold. No member of them is called.
+// SoftPanelViewer/SelteVia/Interop.SelteVia.cs uses but does not hold. No member of them is called.
 namespace SelteVia
 {
 	public interface _DVijeoRuntimeActiveXEvents
