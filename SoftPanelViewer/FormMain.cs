@@ -432,8 +432,8 @@ namespace SoftPanelViewer {
                             currentX = 0;
                         }
 
-                        int x = currentY;
-                        int y = currentX;
+                        int x = currentX;
+                        int y = currentY;
                         currentX += image.Width + 30;
                         if (maxHeightInRow < image.Height + 60) {
                             maxHeightInRow = image.Height + 60;
@@ -450,11 +450,11 @@ namespace SoftPanelViewer {
                             e.Graphics.DrawString(box.Configuration.Name,
                                 font,
                                 Brushes.Black,
-                                new RectangleF(y, x, image.Width, 25),
+                                new RectangleF(x, y, image.Width, 25),
                                 format);
                         }
 
-                        e.Graphics.DrawImageUnscaled(image, y, x + 25);
+                        e.Graphics.DrawImageUnscaled(image, x, y + 25);
                     }
                 }
             }
