@@ -49,14 +49,10 @@ namespace GuiComponents
 
         public DialogResult ShowDialog()
         {
-            DialogResult result;
-
-            result = MessageBox.Show(
+            return MessageBox.Show(
                 Question, Title,
                 MessageBoxButtons.YesNoCancel,
                 MessageBoxIcon.Question);
-
-            return result;
         }
 
         /// <summary> 

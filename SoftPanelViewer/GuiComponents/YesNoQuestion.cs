@@ -75,14 +75,10 @@ namespace GuiComponents
 
         public bool ShowDialog()
         {
-            DialogResult result;
-
-            result = MessageBox.Show(
+            return MessageBox.Show(
                 Question, Title,
                 MessageBoxButtons.YesNo,
-                MessageBoxIcon.Question);
-
-            return result == DialogResult.Yes;
+                MessageBoxIcon.Question) == DialogResult.Yes;
         }
 	}
 }

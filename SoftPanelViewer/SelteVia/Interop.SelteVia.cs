@@ -48,7 +48,7 @@ namespace SelteVia
 				77, 20, 118, 168, 216, 44
 			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)(object)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
